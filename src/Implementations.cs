@@ -66,13 +66,13 @@ namespace Talvoria.Janus
         public int SmilesImpl { set { smiles = value; } }
         protected override int Smiles { get { return smiles; } }
 
-        private int agreesBt;
-        public int AgreesImpl { set { agreesBt = value; } }
-        protected override int Agrees { get { return agreesBt; } }
+        private int agrees;
+        public int AgreesImpl { set { agrees = value; } }
+        protected override int Agrees { get { return agrees; } }
 
-        int disagreesBt;
-        public int DisagreesImpl { set { disagreesBt = value; } }
-        protected override int Disagrees { get { return disagreesBt; } }
+        private int disagrees;
+        public int DisagreesImpl { set { disagrees = value; } }
+        protected override int Disagrees { get { return disagrees; } }
 
         /// <summary>
         /// Moderatorials and the per-reply aggregates below are fixed at zero in the flat form, so
