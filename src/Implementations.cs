@@ -162,11 +162,7 @@ namespace Talvoria.Janus
         public DateTime? LastModeratedImpl { set { lastModerated = value; } }
         public override DateTime? LastModerated { get { return lastModerated; } }
 
-        /// <summary>
-        /// Accessor order is reversed here, but the effect matches its neighbours: a public setter
-        /// and a private getter.
-        /// </summary>
-        public int ModeratorialsImpl { set; private get; }
+        public int ModeratorialsImpl { private get; set; }
         protected override int Moderatorials
         {
             get { return ModeratorialsImpl; }
