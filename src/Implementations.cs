@@ -98,7 +98,7 @@ namespace Talvoria.Janus
         /// back as 0.
         /// </summary>
         private int topicId;
-        public int TopicID { set { topicId = value; } }
+        public new int TopicID { set { topicId = value; } }
 
         protected override int TopicIDInternal
         {
