@@ -29,13 +29,12 @@ namespace Talvoria.Janus.Tests
         public void FullMessageReadsBackThroughMsg()
         {
             var date = new DateTime(2026, 3, 1, 10, 0, 0);
-            var impl = new MsgImpl(null)
+            Msg msg = new MsgImpl(null)
             {
                 IDImpl = 11, ParentID = 10, ForumID = 7, NameImpl = "ann", DateImpl = date,
                 SubjectImpl = "hello", UserIDImpl = 3, ClosedImpl = true, LastModeratedImpl = date,
                 UserNick = "annie", RepliesCount = 4, RepliesUnread = 1, IsRead = true, ArticleId = 8,
             };
-            Msg msg = impl;
 
             Assert.Equal(11, msg.ID);
             Assert.Equal(10, msg.ParentID);
@@ -58,12 +57,11 @@ namespace Talvoria.Janus.Tests
         public void TopicReadsBackThroughLinearTreeMsgWithFixedValues()
         {
             var date = new DateTime(2026, 3, 2);
-            var impl = new LinearTreeMsgImpl(null)
+            LinearTreeMsg topic = new LinearTreeMsgImpl(null)
             {
                 IDImpl = 20, ForumID = 7, DateImpl = date, SubjectImpl = "topic", UserIDImpl = 3,
                 UserNick = "annie", RepliesCount = 6, TopicID = 19,
             };
-            LinearTreeMsg topic = impl;
 
             Assert.Equal(20, topic.ID);
             Assert.Equal(7, topic.ForumID);
